@@ -1291,7 +1291,7 @@ namespace Syn {
 		}
 
 		private void wel_Click(object sender, EventArgs e) {
-			Wel About = new Wel();
+			Store About = new Store();
 			About.ShowDialog(this);
 		}
 		private void Env_Click(object sender, EventArgs e) {		//メニューからの読み込み

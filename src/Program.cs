@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace Syn {
+	static class Program {
+		[STAThread]
+		static void Main() => Application.Run(new Syn());
+	}
+}
