@@ -351,6 +351,7 @@ namespace Syn {
 							hitGcnt++;
 							cff = 0;
 							phit = ptail[0] = ptail[1] = -1;
+							phead[0] = kcnt; if (colr == 2) phead[1] = kcnt;	// この記録から始まる分類
 							off = true;
 						}
 					}
