@@ -49,6 +49,7 @@ namespace Syn {
 			AppState.free = idCheck();
 
 			if (AppState.MfmRect.Width > 100 && AppState.MfmRect.Height > 50) {
+				this.StartPosition = FormStartPosition.Manual;		// Mono centers a CenterScreen form after Load
 				this.Location = new System.Drawing.Point(AppState.MfmRect.Left, AppState.MfmRect.Top);
 			}
 		}
