@@ -269,6 +269,7 @@ namespace Syn {
 					if (hitGcnt == 0) {
 						search();
 					} else {
+						hitNo = 0;
 						MessageBoxHelper.Show("検索された語句には\n他の分類はありません。", "類語一覧", 1000);
 					}
 				} else {			//検索ページが複数

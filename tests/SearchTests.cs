@@ -24,6 +24,8 @@ namespace SynTests {
          Assert.Contains("『喜び』\nを検索します。", Ui.Notices());
          Assert.Equal("類語 '部分' 1分類 2語ﾋｯﾄ", Ui.Count(f));
          Assert.Equal(new[] { "喜び", "大喜び" }, Ui.Words(f));
+         Ui.Click(f, "IDOK");
+         Assert.Equal("類語 '部分' 1 /1 [1 /10]", Ui.Count(f));
          Ui.Close(f);
       });
 
