@@ -177,6 +177,7 @@ namespace Syn {
 				if (hMod) {
 					listDsp();
 				} else {
+					hitPos = -1;
 					listStore();
 				}
 			}
@@ -317,7 +318,7 @@ namespace Syn {
 			try {
 				kstr = Encoding.GetEncoding("shift_jis").GetBytes(word);
 			} catch(Exception) { ; }
-			int slen = (word.Length * 2);			// 対象語句の長さ
+			int slen = kstr.Length;			// 対象語句の長さ
 
 			byte clm;
 			string ret = "";

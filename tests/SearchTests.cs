@@ -70,6 +70,11 @@ namespace SynTests {
          Ui.Type(f, "疾走");
          Ui.Click(f, "SYN_JST3");
          Assert.Equal(new[] { "疾走（しっそう）" }, Ui.Words(f));
+         Ui.Type(f, "急ぐ");
+         Ui.Click(f, "SYN_JST0");
+         Ui.Type(f, "走");
+         Ui.Click(f, "SYN_JST1");
+         Assert.Equal(new[] { "走る" }, Ui.Words(f));
          Ui.Type(f, "孤");
          Ui.Click(f, "SYN_JST3");
          Assert.True(Ui.Pump(() => Ui.Count(f) == "「完全」で一致なし"));
