@@ -30,10 +30,11 @@ namespace Syn {
          msg.Text = s;
       }
 
-      private void toMail_Click(object sender, EventArgs e) =>
-      _ = new Web {
-         url = "https://vendor.example/sys/mail.htm",
-      }.ShowDialog();
+      private void toMail_Click(object sender, EventArgs e) {
+         using (var web = new Web {
+            url = "https://vendor.example/sys/mail.htm",
+         }) web.ShowDialog();
+      }
 
       private void close_Click(object sender, EventArgs e) => Close();
 

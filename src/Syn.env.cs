@@ -803,9 +803,9 @@ namespace Syn {
 			Globals old = null;
 			try {
 				var bf = new BinaryFormatter();
-				var readStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
-				old = (Globals)bf.Deserialize(readStream);
-				readStream.Close();
+				using (var readStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read)) {
+					old = (Globals)bf.Deserialize(readStream);
+				}
 			} catch (Exception e) {
 				TraceForm.Log(e.ToString());
 				return false;
@@ -896,7 +896,7 @@ namespace Syn {
 			AppState.EditCursorStart = Settings.EditCursorStart;
 			if (Settings.NonEditCursorStart < 1) Settings.NonEditCursorStart = 1;
 			AppState.NonEditCursorStart = Settings.NonEditCursorStart;
-			if (Settings.row < 0) Settings.row = 0;
+			if (Settings.row < 0) AppState.row = Settings.row = 0;
 			AppState.UndoEnabled = false;
 			AppState.NoteUndoEnabled = false;
 			AppState.ntCnt = 0;
@@ -904,9 +904,9 @@ namespace Syn {
 			AppState.rbf = false;
 
 			if (chg) {						// 旧⇒新の環境ﾌｧｲﾙ作成
-				loadOldGlobals();			// 旧環境ﾌｧｲﾙを読込、書式１にｺﾋﾟｰ
+				bool copied = loadOldGlobals();			// 旧環境ﾌｧｲﾙを読込、書式１にｺﾋﾟｰ
 				Settings.FormIndex = 0;
-				MessageBoxHelper.Show("旧環境設定ファイルから、\n書式１を、新バージョンへ、\nコピーしました。");
+				if (copied) MessageBoxHelper.Show("旧環境設定ファイルから、\n書式１を、新バージョンへ、\nコピーしました。");
 			}
 			AppState.FormIndex = Settings.FormIndex;
 
@@ -1287,7 +1287,7 @@ namespace Syn {
 			string m =
 				"弊社へのお問合わせは下のボタンを押下して\n" +
 				"フォームからどうぞ。";
-			new Mail(new string[] { m }).ShowDialog();
+			using (var mail = new Mail(new string[] { m })) mail.ShowDialog();
 		}
 		private void apri_Click(object sender, EventArgs e) {
 			About About = new About();
@@ -1339,6 +1339,7 @@ namespace Syn {
 					ret = (ix - itemLen) + 1;
 					break;
 				} else {
+					ix -= ix2;
 					ix2 = 0;
 				}
 			}
