@@ -208,11 +208,11 @@ namespace Syn {
 		public static  StringFormat TextFormat = new StringFormat(StringFormat.GenericTypographic), HeaderTextFormat = new StringFormat(StringFormat.GenericTypographic);			///行末詰め、行頭受け
 		public static  int	MousePosStart = (0x0), MousePosEnd = (0x0);	///ブロック選択開始位置
 		public const int synbs = 900000;					///音声合成バッファサイズ
-		public static  int	SyncBufferCount=0;					///音声合成実出力文字数
+		public static  int	SynBufferCount=0;					///音声合成実出力文字数
 		/// <summary>
-		/// Fixed speech buffer of synbs bytes. SyncBufferCount counts how much of it is filled.
+		/// The synonym dictionary as getSyn reads and decodes it. SynBufferCount counts its bytes.
 		/// </summary>
-		public static  byte[]	SyncBuffer=new byte[synbs];	///音声合成バッファ
+		public static  byte[]	SynBuffer=new byte[synbs];	///音声合成バッファ
         public static int wordcnt = 0;                  ///単語辞書の登録単語数
 		public static int syncnt = 0; ///一度に再生できる音声の上限数
 		///合成用文法

@@ -334,8 +334,8 @@ namespace Syn {
 			bool off = false;
 			int noff = 0;
 
-			while (kcnt < AppState.SyncBufferCount) {
-				clm = AppState.SyncBuffer[kcnt];
+			while (kcnt < AppState.SynBufferCount) {
+				clm = AppState.SynBuffer[kcnt];
 				colr = (clm & 192) >> 6;			// 先頭２ビット
 				if (colr > 0) {
 					if (phit < 0) {
@@ -375,7 +375,7 @@ namespace Syn {
 						(jst == 1 && ken == 0 && kmst > slen) ||
 						(jst == 2 && ken == (kmst-slen) && kmst > slen) ||
 						(jst == 3 && ken == 0 && kmst == slen)) {
-						for (int ix = 0; ix < len1; ix++) buf[ix] = AppState.SyncBuffer[kcnt+ix];
+						for (int ix = 0; ix < len1; ix++) buf[ix] = AppState.SynBuffer[kcnt+ix];
 						for (int ix = len1; ix < 60; ix++) buf[ix] = 0;
 						ret = "";
 						try {
@@ -413,9 +413,9 @@ namespace Syn {
 			int ix,jx;
 			for(ix=0; ix<len-slen+1; ix+=2) {
 				for(jx=0; jx<slen; jx+=2) {
-					if(p+ix+jx >= AppState.SyncBufferCount ||
-						AppState.SyncBuffer[p+ix+jx] != str[jx] ||
-						AppState.SyncBuffer[p+ix+jx+1] != str[jx+1]) break;
+					if(p+ix+jx >= AppState.SynBufferCount ||
+						AppState.SynBuffer[p+ix+jx] != str[jx] ||
+						AppState.SynBuffer[p+ix+jx+1] != str[jx+1]) break;
 					if(jx == slen -2) return ix;
 				}
 			}
@@ -425,8 +425,8 @@ namespace Syn {
 		private int kCut(int p,int len) {
 			int ret = len;
 			for (int ix = 0;ix < len;ix+=2) {
-				if((AppState.SyncBuffer[p+ix] & 0xFF) == 0x81) {
-					int vx = AppState.SyncBuffer[p+ix+1] & 0xFF;
+				if((AppState.SynBuffer[p+ix] & 0xFF) == 0x81) {
+					int vx = AppState.SynBuffer[p+ix+1] & 0xFF;
 					if (vx == 0x69 || vx == 0x6D) {		// カッコ始め
 						ret = ix;
 						break;
@@ -495,7 +495,7 @@ namespace Syn {
 			int i = 0;
 			dspCnt = 0;					// 語句一覧上のｶｳﾝﾄ
 			while (ix < ptail[area]) {
-				mode = AppState.SyncBuffer[ix];
+				mode = AppState.SynBuffer[ix];
 				int vx2 = (mode >> 6) & 3;
 				if(area == 1 && vx2 == 1) {	// 「関連語」
 					sStr[i]=sep;
@@ -509,7 +509,7 @@ namespace Syn {
 
 				ix++;					// modeを読み飛ばす
 				vx = (mode & 63) * 2;
-				for(kst=0; kst<vx; kst++) buf[kst] = AppState.SyncBuffer[ix+kst];
+				for(kst=0; kst<vx; kst++) buf[kst] = AppState.SynBuffer[ix+kst];
 				for(kst=vx; kst<200; kst++) buf[kst] = 0;
 				string ret2 = "";
 				try {
@@ -630,13 +630,13 @@ namespace Syn {
 			string fn = "ved_lib.syn";
 			string path = GetAppPath() + fn;
 			try {
-				AppState.SyncBuffer = File.ReadAllBytes(path);
+				AppState.SynBuffer = File.ReadAllBytes(path);
 			}
 			catch {
 				MessageBoxHelper.Show("類語辞書が見付かりません。", "エラー", 2000);
 				return 0;
 			}
-			AppState.SyncBufferCount = AppState.SyncBuffer.Length;
+			AppState.SynBufferCount = AppState.SynBuffer.Length;
 			int cnt = 0;
 			int slen;
 			byte bb;
@@ -644,15 +644,15 @@ namespace Syn {
 			int mln = 30;
 			byte[] buf = new byte[mln];
 			int ix = 0;
-			while(ix < AppState.SyncBufferCount) {
-				bb = (byte)(AppState.SyncBuffer[ix]^21);
-				AppState.SyncBuffer[ix++] = bb;
+			while(ix < AppState.SynBufferCount) {
+				bb = (byte)(AppState.SynBuffer[ix]^21);
+				AppState.SynBuffer[ix++] = bb;
 				slen = (bb & 0x3F)*2;
 				if (slen > mln) slen = mln;
-				if (ix+slen >= AppState.SyncBufferCount) break;
-				for(bx=0; bx<slen; bx++) buf[bx] = AppState.SyncBuffer[ix+bx];
+				if (ix+slen >= AppState.SynBufferCount) break;
+				for(bx=0; bx<slen; bx++) buf[bx] = AppState.SynBuffer[ix+bx];
 				buf = cipher(false, buf, slen);	// 復号化
-				for(bx=0; bx<slen; bx++) AppState.SyncBuffer[ix+bx] = buf[bx];
+				for(bx=0; bx<slen; bx++) AppState.SynBuffer[ix+bx] = buf[bx];
 				ix += slen;
 				cnt++;
 			}
