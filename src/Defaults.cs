@@ -112,9 +112,9 @@ namespace Syn {
 		public bool[] TargetFontVisible = new bool[]{true, true, false, true, true, true, true, true};	//フォントの使用
 		public int[] grid = new int[]{3, 0, 3, 2, 0, 0, 0, 0};					//ｸﾞﾘｯﾄﾞ表示
 		public int[] ruby = new int[]{0, 1, 0, 0, 0, 0, 0, 0};					//ルビ表示
-		public bool[] FontSizeChanged = new bool[8];		//文字数制限
-		public bool[] lineF = new bool[8];		//行数制限
-		public bool[] ColumnChanged = new bool[8];		//列数制限
+		public bool[] FontSizeChanged = new bool[AppState.FormMax];		//文字数制限
+		public bool[] lineF = new bool[AppState.FormMax];		//行数制限
+		public bool[] ColumnChanged = new bool[AppState.FormMax];		//列数制限
 		public bool[] TopBoundaryFlags = new bool[]{true, true, true, false, false, false, false, false};	//表題枠
 		public bool[] BottomBoundaryFlags = new bool[]{true, true, true, true, true, true, true, true};	//小題枠
 		public bool[] LineBreakFlags = new bool[]{true, false, true, false, true, true, true, true};	//折り返し
@@ -129,7 +129,7 @@ namespace Syn {
 		public Color[] imecol= new Color[]{Defaults.imec, Defaults.imec, Defaults.imec, Defaults.imec, Defaults.imec, Defaults.imec, Defaults.imec, Defaults.imec};		//変換中文字色
 		public Color[] imebk = new Color[]{Defaults.imeb, Defaults.imeb, Defaults.imeb, Defaults.imeb, Defaults.imeb, Defaults.imeb, Defaults.imeb, Defaults.imeb};		//変換中文字背景色
 		public Color[] bcol= new Color[]{ Defaults.bcol, Defaults.bcol, Defaults.bcol, Defaults.bcol, Defaults.bcol, Defaults.bcol,Defaults.bcol, Defaults.bcol};		//背景色
-		public int[] back = new int[8];			//背景
+		public int[] back = new int[AppState.FormMax];			//背景
 
 		public string[] tilefn = new string[]{"", "", "", "", "", "", "", ""};	//タイルファイル
 		public string[] SketchFileNames = new string[]{"", "", "", "", "", "", "", ""};	//下絵ファイル
@@ -137,7 +137,7 @@ namespace Syn {
 		public PaperSize[] PaperSizes  = new PaperSize[]{Defaults.DefaultPaperSize, Defaults.DefaultPaperSize, Defaults.DefaultPaperSize, Defaults.DefaultPaperSize, Defaults.DefaultPaperSize, Defaults.DefaultPaperSize, Defaults.DefaultPaperSize, Defaults.DefaultPaperSize};		//印刷紙サイズ
 		public bool[] PrintLandscapes = new bool[]{true, true, true, true, true, true, true, true};	//印刷可能
 		public Margins[] PrintMargins   = new Margins[]{Defaults.DefaultPrintMargins, Defaults.DefaultPrintMargins, Defaults.DefaultPrintMargins, Defaults.DefaultPrintMargins, Defaults.DefaultPrintMargins, Defaults.DefaultPrintMargins, Defaults.DefaultPrintMargins, Defaults.DefaultPrintMargins};		//印刷枠
-		public bool[] DanEnabled = new bool[8];		//段組
+		public bool[] DanEnabled = new bool[AppState.FormMax];		//段組
 
 		public bool[] tagon = new bool[]{true, true, true, true, true, true, true, true};	//タグシール活性スイッチ
 		public bool[] TagVisible = new bool[]{true, true, true, true, true, true, true, true};	//タグシール表示スイッチ
@@ -151,13 +151,13 @@ namespace Syn {
 		public int EditCursorStart;				//標準エンコードフラグ
 		public int NonEditCursorStart;			//非エンコード標準
 
-		public bool[]	 RoleFilled = new bool[8];			//文型リソースの有無
+		public bool[]	 RoleFilled = new bool[AppState.FormMax];			//文型リソースの有無
 		/// <summary>
 		/// The default count is 10, which covers the ten named templates. The remaining six of the
 		/// sixteen slots are left unused.
 		/// </summary>
 		public int[]	 RoleCounts = new int[]{10, 10, 10, 10, 10, 10, 10, 10};			//配置数
-		public int[]	 RoleSelected = new int[8];			//選択書式
+		public int[]	 RoleSelected = new int[AppState.FormMax];			//選択書式
 		/// <summary>
 		/// Slot 7 differs only in its first role name. All slots share the same default arrays by
 		/// reference, so those arrays need copying before they are changed.

@@ -956,8 +956,8 @@ namespace Syn {
 			AppState.RoleSelected = Settings.RoleSelected[f];
 			Array.Copy(Settings.RoleNames[f], AppState.RoleNames, Settings.RoleNames[f].Length);
 			Array.Copy(Settings.RoleTexts[f], AppState.RoleTexts, Settings.RoleTexts[f].Length);
-			for (int ix = 0; ix < 16; ix++) AppState.RoleValues[ix] = new int[3];
-			for (int ix = 0; ix < 16; ix++) {
+			for (int ix = 0; ix < AppState.RoleMax; ix++) AppState.RoleValues[ix] = new int[3];
+			for (int ix = 0; ix < AppState.RoleMax; ix++) {
 				AppState.RoleValues[ix][0] = Settings.RoleValues[f][ix][0];
 				AppState.RoleValues[ix][1] = Settings.RoleValues[f][ix][1];
 				AppState.RoleValues[ix][2] = Settings.RoleValues[f][ix][2];
