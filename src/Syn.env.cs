@@ -717,16 +717,16 @@ namespace Syn {
 				string mem = pmem.ToString("#,0") + "/" + tmem.ToString("#,0");			// メモリ容量
 
 				WebClient wc = new WebClient();
-				NameValueCollection postDate = new NameValueCollection();
-				postDate.Add("MANUF", "『類語』"+ er);
-				postDate.Add("MODEL", org + "･" + cn + "･" + un);
-				postDate.Add("SCR", sw.ToString() + "x" + sh.ToString());
-				postDate.Add("OS", os);
-				postDate.Add("VER", "「" + v + "」");
-				postDate.Add("MEM", mem + "MB");
+				NameValueCollection postData = new NameValueCollection();
+				postData.Add("MANUF", "『類語』"+ er);
+				postData.Add("MODEL", org + "･" + cn + "･" + un);
+				postData.Add("SCR", sw.ToString() + "x" + sh.ToString());
+				postData.Add("OS", os);
+				postData.Add("VER", "「" + v + "」");
+				postData.Add("MEM", mem + "MB");
 				Task.Factory.StartNew(() => {
 					try {
-						byte[] resData = wc.UploadValues(url, postDate);
+						byte[] resData = wc.UploadValues(url, postData);
 						wc.Dispose();
 						string resText = Encoding.UTF8.GetString(resData);
 					} catch (Exception ex) {
@@ -735,11 +735,11 @@ namespace Syn {
 				}).Wait();
 			} catch (Exception) {
 				WebClient wc = new WebClient();
-				NameValueCollection postDate = new NameValueCollection();
-				postDate.Add("MANUF", "『類語』" + er);
+				NameValueCollection postData = new NameValueCollection();
+				postData.Add("MANUF", "『類語』" + er);
 				Task.Factory.StartNew(() => {
 					try {
-						byte[] resData = wc.UploadValues(url, postDate);
+						byte[] resData = wc.UploadValues(url, postData);
 						wc.Dispose();
 					} catch (Exception) {
 						; }
@@ -1290,25 +1290,25 @@ namespace Syn {
 			using (var mail = new Mail(new string[] { m })) mail.ShowDialog();
 		}
 		private void apri_Click(object sender, EventArgs e) {
-			About About = new About();
-			About.ShowDialog(this);
+			About about = new About();
+			about.ShowDialog(this);
 		}
 
 		private void wel_Click(object sender, EventArgs e) {
-			Store About = new Store();
-			About.ShowDialog(this);
+			Store store = new Store();
+			store.ShowDialog(this);
 		}
 		private void Env_Click(object sender, EventArgs e) {		//メニューからの読み込み
 			MessageBoxHelper.Show("設定画面は調整中です。", "確認", 2000);
 		}
 
 		public void envRead(string path) {
-			string envDate = "Syn.";                  // 配布版識別
-			int vx = envDate.Length;
+			string envData = "Syn.";                  // 配布版識別
+			int vx = envData.Length;
 			byte[] buf = new byte[vx];
-			Encoding sjisEnc = Encoding.GetEncoding("UTF-8");
+			Encoding utf8Enc = Encoding.GetEncoding("UTF-8");
 			try {
-				buf = sjisEnc.GetBytes(envDate);
+				buf = utf8Enc.GetBytes(envData);
 			} catch (Exception) { ; }
 
 			byte[] dt;
