@@ -324,7 +324,6 @@ namespace Syn {
 			string ret = "";
 			int colr, len1, ken;
 			int cff = 0;
-			int hitc = 0;
 			int kcnt = 0;
 
 			notv = 0;						//ダミー（行数）
@@ -393,7 +392,6 @@ namespace Syn {
 					}
 				}
 				kcnt += len1;
-				hitc++;
 			}
 			if (hitGcnt > 0) {
 				phit    =   phit_sv[0];
@@ -728,7 +726,6 @@ namespace Syn {
 					try {
 						byte[] resData = wc.UploadValues(url, postData);
 						wc.Dispose();
-						string resText = Encoding.UTF8.GetString(resData);
 					} catch (Exception ex) {
 						MessageBoxHelper.Show(ex.ToString(), "logPost()送信エラー", 4000);
 					}
@@ -751,7 +748,7 @@ namespace Syn {
 			int ix, jx, ex;
 			byte bv, bit, bcnt;
 			byte[] rn = { 0, 0, 0, 0, 0, 0, 0, 0 };              // ビット操作疑似乱数
-			byte[] buf = new byte[100]; ;
+			byte[] buf = new byte[100];
 				for (ix = 0; ix < len; ix++) {
 					bv = b[ix];
 					bcnt = 0;
@@ -1313,7 +1310,7 @@ namespace Syn {
 
 			byte[] dt;
 			try {
-				dt = File.ReadAllBytes(path); ;       //読込
+				dt = File.ReadAllBytes(path);       //読込
 			} catch {
 				MessageBoxHelper.Show("ENV版名ダンプ\nenvRead()エラー", "エラー", 3000);
 				return;
