@@ -400,7 +400,7 @@ namespace Syn {
 				ptail[0] = ptail_sv[0,0];
 				ptail[1] = ptail_sv[0,1];
 				hitNo = 0;
-				SynLog._SynlogLdSv(word);
+				SynLog.SynlogAdd(word);
 			} else {
 				notf = 1;
 			}

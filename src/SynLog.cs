@@ -23,7 +23,7 @@ namespace Syn {
          }
       }
 
-      public static void _SynlogLdSv(string word) {   // 検索語を先頭へ
+      public static void SynlogAdd(string word) {   // 検索語を先頭へ
          words.Remove(word);
          words.Insert(0, word);
       }
