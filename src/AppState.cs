@@ -4,6 +4,10 @@ using System.Text;
 using System.Windows.Forms;
 
 namespace Syn {
+	/// <summary>
+	/// Shared settings for the editor, held as statics. Fields marked as per format are the
+	/// working copy of one slot of the FormSettings arrays, chosen by FormIndex.
+	/// </summary>
 	public class AppState {
 		public const    string	cyvirenSite = "https://vendor-site.example";		//サイト
 
@@ -31,8 +35,8 @@ namespace Syn {
 		public const	int		inpMax = 30;	//入力の最大文字数
 		public const	int		ntMax  =  7;	//ノート数
 		/// <summary>
-		/// Shared settings for the editor, held as statics. Fields marked as per format are the
-		/// working copy of one slot of the FormSettings arrays, chosen by FormIndex.
+		/// FormMax is bnkMax + 1, giving eight format slots numbered 0 to 7, which matches the
+		/// eight-element arrays in FormSettings.
 		/// </summary>
 		public const	int		FormMax    = (bnkMax +1);	//最大書式数
 		public const	int		RoleMax   = 16;	//リソース数
@@ -53,8 +57,8 @@ namespace Syn {
 		public const	string	LineEndNoBreak	= "‘“（〔［｛〈《「『【";	//行末禁則
 
 		/// <summary>
-		/// Display names for text encodings. Index 0 is the automatic choice, so these are used as
-		/// positions in a list rather than as encoding names.
+		/// Display names for text encodings. Index 0 is the automatic choice; codeCheck passes the
+		/// others to Encoding.GetEncoding as encoding names.
 		/// </summary>
 		public static string[] EncodingNames = new string[] {"自動", "Shift-jis", "UTF-8", "UNICODE", "UTF-16BE"};				//エンコード文字列
 		public static string[] sname = new string[] {"名前昇順", "名前降順", "ｻｲｽﾞ昇順", "ｻｲｽﾞ降順", "日付昇順", "日付降順"};	//ソート名拡張文字列
@@ -166,10 +170,6 @@ namespace Syn {
 		/// </summary>
 		public static int[]		LinePositions = new int[10485760];				//列配置
 		public static int[]		TempLinePositions= new int[10485760];				//列バックアップ用
-		/// <summary>
-		/// FormMax is bnkMax + 1, giving eight format slots numbered 0 to 7, which matches the
-		/// eight-element arrays in FormSettings.
-		/// </summary>
 		public static int		LinePosMax = 0;							//上に被せるためのもの
 
 		///************************************************************
